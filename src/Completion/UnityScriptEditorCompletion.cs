@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using Boo.Lang;
+using Boo.MonoDevelop.Util.Completion;
+using MonoDevelop.Ide.CodeCompletion;
+using MonoDevelop.Ide.Gui;
+
+namespace UnityScript.MonoDevelop.Completion
+{
+	[System.Serializable]
+	public partial class UnityScriptEditorCompletion : BooCompletionTextEditorExtension
+	{
+		[System.Serializable]
+		internal sealed partial class PrimitivesGenerator : GenericGenerator<CompletionData>
+		{
+			/// <summary>
+			/// Enumerator yielding one completion entry per name in the owner's Primitives, each
+			/// marked with the literal stock icon.
+			/// </summary>
+			[System.Serializable]
+			internal class Enumerator : System.Collections.Generic.IEnumerator<CompletionData>, ICloneable, IDisposable
+			{
+				private UnityScriptEditorCompletion _owner;
+				private IEnumerator<string> _primitives;
+				private CompletionData _current;
+
+				public Enumerator(UnityScriptEditorCompletion c)
+				{
+					_owner = c;
+					Reset();
+				}
+				/// <summary>
+				/// Reset takes a fresh enumerator from the owner, so enumeration starts over rather
+				/// than rewinding the old one.
+				/// </summary>
+				public virtual void Reset() => _primitives = ((IEnumerable<string>)_owner.Primitives).GetEnumerator();
+				object System.Collections.IEnumerator.Current { get => _current; }
+				public virtual CompletionData Current { get => _current; }
+				
+				/// <summary>
+				/// Current keeps the last produced entry after MoveNext returns false; it is null
+				/// before the first call.
+				/// </summary>
+				public virtual bool MoveNext()
+				{
+					int _s;
+					if (_primitives.MoveNext()) {
+						var name = _primitives.Current;
+						_current = new CompletionData (name, global::MonoDevelop.Ide.Gui.Stock.Literal);
+						_s = 1;
+					} else
+						_s = 0;
+					return _s != 0;
+				}
+				/// <summary>
+				/// MemberwiseClone shares the same underlying primitives enumerator, so advancing a
+				/// clone also advances this one.
+				/// </summary>
+				public virtual object Clone()
+				{
+					var c = this;
+					return c.MemberwiseClone();
+				}
+				
+				public virtual void Dispose() => _primitives.Dispose();
+			}
+		}
+	}
+}

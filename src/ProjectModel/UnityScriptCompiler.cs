@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using Boo.Lang;
+using MonoDevelop.Projects;
+
+namespace UnityScript.MonoDevelop.ProjectModel
+{
+	[System.Serializable]
+	public partial class UnityScriptCompiler
+	{
+		[System.Serializable]
+		internal sealed partial class ProjectFilesGenerator : GenericGenerator<ProjectFile>
+		{
+			/// <summary>
+			/// Enumerator that yields only the ProjectFile items of the owner's project items,
+			/// skipping every other item kind.
+			/// </summary>
+			[System.Serializable]
+			internal class Enumerator : System.Collections.Generic.IEnumerator<ProjectFile>, ICloneable, IDisposable
+			{
+				private UnityScriptCompiler _owner;
+				private IEnumerator<ProjectItem> _items;
+				private ProjectFile _current;
+
+				public Enumerator(UnityScriptCompiler c)
+				{ _owner = c;
+					Reset();
+				}
+				public virtual void Reset() => _items = ((IEnumerable<ProjectItem>)_owner._projectItems).GetEnumerator();
+				object System.Collections.IEnumerator.Current { get => _current; }
+				public virtual ProjectFile Current { get => _current; }
+				public virtual bool MoveNext()
+				{
+					// Loops past non-file items until a file is found or the items run out.
+					do 
+						if (_items.MoveNext()) {
+							var projectItem = _items.Current;
+							if (projectItem is ProjectFile) {
+								_current = projectItem as ProjectFile;
+								return true;
+							}
+						} else
+							return false;
+					while (true);
+				}
+				/// <summary>
+				/// The clone shares the items enumerator with this instance.
+				/// </summary>
+				public virtual object Clone()
+				{
+					var c = this;
+					return c.MemberwiseClone();
+				}
+				
+				public virtual void Dispose() => _items.Dispose();
+			}
+		}
+	}
+}
