@@ -10,9 +10,22 @@ namespace UnityScript.MonoDevelop.Completion
 	[System.Serializable]
 	public partial class UnityScriptEditorCompletion : BooCompletionTextEditorExtension
 	{
+		/// <summary>
+		/// The names of UnityScript's primitive types.
+		/// </summary>
+		public string[] Primitives { get; } = { "boolean", "byte", "char", "double", "float", "int", "long", "sbyte", "short", "String", "uint", "ulong", "ushort" };
+
+		public IEnumerable<CompletionData> PrimitiveCompletions => new PrimitivesGenerator(this);
+
 		[System.Serializable]
 		internal sealed partial class PrimitivesGenerator : GenericGenerator<CompletionData>
 		{
+			private UnityScriptEditorCompletion _owner;
+
+			public PrimitivesGenerator(UnityScriptEditorCompletion owner) => _owner = owner;
+
+			public override IEnumerator<CompletionData> GetEnumerator() => new Enumerator(_owner);
+
 			/// <summary>
 			/// Enumerator yielding one completion entry per name in the owner's Primitives, each
 			/// marked with the literal stock icon.

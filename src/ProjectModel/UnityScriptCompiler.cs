@@ -8,9 +8,21 @@ namespace UnityScript.MonoDevelop.ProjectModel
 	[System.Serializable]
 	public partial class UnityScriptCompiler
 	{
+		private IEnumerable<ProjectItem> _projectItems;
+
+		public UnityScriptCompiler(IEnumerable<ProjectItem> projectItems) => _projectItems = projectItems;
+
+		public IEnumerable<ProjectFile> ProjectFiles => new ProjectFilesGenerator(this);
+
 		[System.Serializable]
 		internal sealed partial class ProjectFilesGenerator : GenericGenerator<ProjectFile>
 		{
+			private UnityScriptCompiler _owner;
+
+			public ProjectFilesGenerator(UnityScriptCompiler owner) => _owner = owner;
+
+			public override IEnumerator<ProjectFile> GetEnumerator() => new Enumerator(_owner);
+
 			/// <summary>
 			/// Enumerator that yields only the ProjectFile items of the owner's project items,
 			/// skipping every other item kind.
