@@ -71,8 +71,7 @@ namespace UnityScript.MonoDevelop.Completion
 				/// </summary>
 				public virtual object Clone()
 				{
-					var c = this;
-					return c.MemberwiseClone();
+					return MemberwiseClone();
 				}
 				
 				public virtual void Dispose() => _primitives.Dispose();

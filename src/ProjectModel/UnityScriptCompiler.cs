@@ -60,8 +60,7 @@ namespace UnityScript.MonoDevelop.ProjectModel
 				/// </summary>
 				public virtual object Clone()
 				{
-					var c = this;
-					return c.MemberwiseClone();
+					return MemberwiseClone();
 				}
 				
 				public virtual void Dispose() => _items.Dispose();
