@@ -38,7 +38,7 @@ namespace UnityScript.MonoDevelop.ProjectModel
 				{ _owner = c;
 					Reset();
 				}
-				public virtual void Reset() => _items = ((IEnumerable<ProjectItem>)_owner._projectItems).GetEnumerator();
+				public virtual void Reset() => _items = _owner._projectItems.GetEnumerator();
 				object System.Collections.IEnumerator.Current { get => _current; }
 				public virtual ProjectFile Current { get => _current; }
 				public virtual bool MoveNext()
