@@ -56,14 +56,12 @@ namespace UnityScript.MonoDevelop.Completion
 				/// </summary>
 				public virtual bool MoveNext()
 				{
-					int _s;
 					if (_primitives.MoveNext()) {
 						var name = _primitives.Current;
 						_current = new CompletionData (name, global::MonoDevelop.Ide.Gui.Stock.Literal);
-						_s = 1;
+						return true;
 					} else
-						_s = 0;
-					return _s != 0;
+						return false;
 				}
 				/// <summary>
 				/// MemberwiseClone shares the same underlying primitives enumerator, so advancing a
