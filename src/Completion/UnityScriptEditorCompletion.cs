@@ -58,7 +58,7 @@ namespace UnityScript.MonoDevelop.Completion
 				{
 					if (_primitives.MoveNext()) {
 						var name = _primitives.Current;
-						_current = new CompletionData (name, global::MonoDevelop.Ide.Gui.Stock.Literal);
+						_current = new CompletionData (name, Stock.Literal);
 						return true;
 					} else
 						return false;
